@@ -1,0 +1,7 @@
+/// <summary>
+/// A TileState field left unset reads as normal.
+/// </summary>
+public enum TileState
+{
+    normal, selected, disable
+}
