@@ -1,0 +1,26 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>One test a job of shared/jobs.md.</summary>
+public class JobTests : SceneTest
+{
+    [Fact]
+    public void J1_StartUpLoadsCoinsAndSoundSignsInAndOpensTheMenu()
+    {
+        PlayerPrefs.SetInt("Coins", 40);
+        PlayerPrefs.SetInt("Sound", 0);
+        Begin();
+        Assert.Equal(40, GameManager.totalPoints);
+        Assert.False(GameManager.sound);
+        Assert.False(AudioController.Instance.audio.enabled);
+        Assert.True(ui.MenuPanel.activeSelf);
+        Assert.False(ui.DailyRewardPanel.activeSelf);
+        Assert.Equal("40", ui.scoreMain.text);
+        Assert.True(ui.signoutGO.activeSelf);
+        Assert.False(ui.signInGO.activeSelf);
+        Assert.Equal(Social.localUser.userName, PlayerPrefs.GetString("name"));
+        Assert.Equal(Social.localUser.userName, GameManager.UserName);
+        Assert.Equal(Social.localUser.id, GameManager.UserID);
+        Assert.NotNull(GameManager.UserImage);
+    }
+}
