@@ -976,5 +976,8 @@ public class UIController : MonoBehaviour
 
     public void OnLogOut()
     {
+        PlayGamesPlatform.Instance.SignOut();
+        signoutGO.SetActive(false);
+        signInGO.SetActive(true);
     }
 }

@@ -23,4 +23,21 @@ public class JobTests : SceneTest
         Assert.Equal(Social.localUser.id, GameManager.UserID);
         Assert.NotNull(GameManager.UserImage);
     }
+
+    [Fact]
+    public void J10_SignOutAndInAgainFromTheSettings()
+    {
+        Begin();
+        ui.ShowSettings();
+        Assert.True(ui.signoutGO.activeSelf);
+        ui.OnLogOut();
+        ui.ShowSettings();
+        Assert.True(ui.signInGO.activeSelf);
+        Assert.False(ui.signoutGO.activeSelf);
+        ui.OnAddScoreToLeaderBorad(5, "board");
+        Assert.DoesNotContain("Update Score", Output.ToString());
+        ui.Login();
+        Assert.True(ui.signoutGO.activeSelf);
+        Assert.False(ui.signInGO.activeSelf);
+    }
 }
