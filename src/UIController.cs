@@ -966,7 +966,7 @@ public class UIController : MonoBehaviour
 
     public void ShowLeaderboard()
     {
-
+        FbLeaderboardPanel.SetActive(true);
     }
 
     public void ShowLeaderboards()

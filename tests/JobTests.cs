@@ -40,4 +40,22 @@ public class JobTests : SceneTest
         Assert.True(ui.signoutGO.activeSelf);
         Assert.False(ui.signInGO.activeSelf);
     }
+
+    [Fact]
+    public void J15_PlayGamesLeaderboardsAndTheChallengeAchievement()
+    {
+        Begin();
+        ui.OnAddScoreToLeaderBorad(120, "LEADERBOARD_ID_PLACEHOLDER");
+        ui.ShowLeaderboards();
+        Printed("LEADERBOARD_ID_PLACEHOLDER 120");
+        ui.ChallengeFinish();
+        Assert.True(ui.ChallengeCompletePanel.activeSelf);
+        Assert.Equal(GAMESTATE.OVER, GameManager.gameState);
+        ui.ShowAchievements();
+        Printed("ACHIEVEMENT_ID_PLACEHOLDER 100%");
+        ui.ShowLeaderboard();
+        Assert.True(ui.FbLeaderboardPanel.activeSelf);
+        ui.ClosePopUp(ui.FbLeaderboardPanel);
+        Assert.False(ui.FbLeaderboardPanel.activeSelf);
+    }
 }
