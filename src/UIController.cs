@@ -871,6 +871,7 @@ public class UIController : MonoBehaviour
             case UnityEngine.Advertisements.ShowResult.Finished:
                 GetReward();
                 GameManager.totalPoints += 25;
+                PlayerPrefs.SetInt("Coins", GameManager.totalPoints);
                 scoreMain.text = GameManager.totalPoints.ToString();
                 shopCoinsText.text = GameManager.totalPoints.ToString();
                 break;

@@ -58,4 +58,17 @@ public class JobTests : SceneTest
         ui.ClosePopUp(ui.FbLeaderboardPanel);
         Assert.False(ui.FbLeaderboardPanel.activeSelf);
     }
+
+    [Fact]
+    public void J13_AFinishedRewardAdGives25CoinsThatLast()
+    {
+        Begin();
+        ui.WatchAd();
+        Assert.True(ui.GetRewardPanel.activeSelf);
+        Assert.Equal("25", ui.scoreMain.text);
+        Assert.Equal("25", ui.shopCoinsText.text);
+        Printed("Analytics: WatchFreeAd");
+        Begin();
+        Assert.Equal(25, GameManager.totalPoints);
+    }
 }
