@@ -199,7 +199,7 @@ public class UIController : MonoBehaviour
                 {
                     QuitPanel.SetActive(false);
                 }
-                else
+                else if (!shopPanel.activeSelf)
                 {
                     QuitPopUp();
                 }
@@ -451,6 +451,7 @@ public class UIController : MonoBehaviour
         if(banner != null)
         {
             banner.Destroy();
+            banner = null;
         }
         ShowingBanner = false;
         LevelTypeSelectPanel.SetActive(false);

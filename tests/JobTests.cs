@@ -259,6 +259,9 @@ public class JobTests : SceneTest
         Printed("Banner: shown");
         ui.GameMenu();
         Printed("Banner: destroyed");
+        ui.Gamestart();
+        Host.Run(0);
+        Assert.Equal(2, Output.ToString().Split("Banner: shown").Length - 1);
     }
 
     [Fact]
