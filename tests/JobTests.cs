@@ -8,7 +8,7 @@ using Xunit;
 public class JobTests : SceneTest
 {
     [Fact]
-    public void J1_StartUpLoadsCoinsAndSoundSignsInAndOpensTheMenu()
+    public void StartUpLoadsCoinsAndSoundSignsInAndOpensTheMenu()
     {
         PlayerPrefs.SetInt("Coins", 40);
         PlayerPrefs.SetInt("Sound", 0);
@@ -28,7 +28,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J10_SignOutAndInAgainFromTheSettings()
+    public void SignOutAndInAgainFromTheSettings()
     {
         Begin();
         ui.ShowSettings();
@@ -45,7 +45,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J15_PlayGamesLeaderboardsAndTheChallengeAchievement()
+    public void PlayGamesLeaderboardsAndTheChallengeAchievement()
     {
         Begin();
         ui.OnAddScoreToLeaderBorad(120, "LEADERBOARD_ID_PLACEHOLDER");
@@ -63,7 +63,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J13_AFinishedRewardAdGives25CoinsThatLast()
+    public void AFinishedRewardAdGives25CoinsThatLast()
     {
         Begin();
         ui.WatchAd();
@@ -76,7 +76,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J2_TheDailyRewardGoesOnWithTheStreak()
+    public void TheDailyRewardGoesOnWithTheStreak()
     {
         PlayerPrefs.SetInt("Days", 3);
         Begin(1);
@@ -95,7 +95,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J3_TheOpenedChestsCoinsFlyInOneByOneThenTheMenuComesBack()
+    public void TheOpenedChestsCoinsFlyInOneByOneThenTheMenuComesBack()
     {
         Begin(1);
         ui.OpenCollect();
@@ -110,7 +110,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J4_EscapeFromTheGameReturnsToTheMenuAndCancelsPendingCalls()
+    public void EscapeFromTheGameReturnsToTheMenuAndCancelsPendingCalls()
     {
         Begin();
         GameManager.instance.StartLevel();
@@ -124,7 +124,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J5_ThePlanetBrowserShowsOpenAndLockedPlanets()
+    public void ThePlanetBrowserShowsOpenAndLockedPlanets()
     {
         Begin();
         ui.ShowLevels();
@@ -144,7 +144,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J6_GoToLevelStartsThePlanetsFirstLevel()
+    public void GoToLevelStartsThePlanetsFirstLevel()
     {
         PlayerPrefs.SetInt("HigestIndex", 10);
         Begin();
@@ -159,7 +159,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J7_EachScreenAndPopupShowsItsPanel()
+    public void EachScreenAndPopupShowsItsPanel()
     {
         Begin();
         GameObject previous = ui.MenuPanel;
@@ -202,7 +202,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J8_ModesOpenAfterTheRapidFirePopupWithTheHighScores()
+    public void ModesOpenAfterTheRapidFirePopupWithTheHighScores()
     {
         Begin();
         ui.ShowModes();
@@ -220,7 +220,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J9_TheLobbyConnectsAndTheMenuLeavesTheRoom()
+    public void TheLobbyConnectsAndTheMenuLeavesTheRoom()
     {
         Begin();
         ui.Lobby();
@@ -233,7 +233,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J11_SoundOffSilencesTheClickAndLastsToTheNextStart()
+    public void SoundOffSilencesTheClickAndLastsToTheNextStart()
     {
         Begin();
         ui.ButtonClickSound();
@@ -251,7 +251,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J12_TheBannerShowsDuringPlayAndTheMenuDestroysIt()
+    public void TheBannerShowsDuringPlayAndTheMenuDestroysIt()
     {
         Begin();
         ui.Gamestart();
@@ -265,7 +265,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J14_NoAdsIsSavedAndRemovesTheButtonAndBanner()
+    public void NoAdsIsSavedAndRemovesTheButtonAndBanner()
     {
         Begin();
         ui.Gamestart();
@@ -276,7 +276,7 @@ public class JobTests : SceneTest
     }
 
     [Fact]
-    public void J16_LinksOpenTheirAddressesAndQuitQuits()
+    public void LinksOpenTheirAddressesAndQuitQuits()
     {
         bool quit = false;
         Action quitting = () => quit = true;
