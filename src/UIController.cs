@@ -250,10 +250,10 @@ public class UIController : MonoBehaviour
         AdFailedPanel.SetActive(false);
     }
 
-    public void CollectCoins(GameObject Butto)
+    public void CollectCoins(GameObject button)
     {
-        Butto.SetActive(false);
-        CoinsMove.transform.position = Butto.transform.position;
+        button.SetActive(false);
+        CoinsMove.transform.position = button.transform.position;
         LeanTween.move(CoinsMove, scoreMain.transform.position, 1.5f).setOnComplete(Finished);
         CoinsMove.SetActive(true);
         Invoke("GameMenu",.5f);
@@ -291,24 +291,21 @@ public class UIController : MonoBehaviour
             RewardCoinsDeactivate.GetComponentInParent<Animator>().enabled = false;
             RewardCoinsDeactivate.SetActive(false);
             Collected = true;
-            List<GameObject> l = new List<GameObject>();
+            List<GameObject> coins = new List<GameObject>();
             AddCoinsText.text = string.Format("+{0}", CoinsToCollect);
             AddCoinsText.gameObject.SetActive(true);
             for (int a = 0; a < CoinsToCollect; a++)
             {
-                GameObject b;
-                b = Instantiate(CoinSprite, Vector3.right * UnityEngine.Random.Range(-100, 100), Quaternion.identity);
-                l.Add(b);
+                coins.Add(Instantiate(CoinSprite, Vector3.right * UnityEngine.Random.Range(-100, 100), Quaternion.identity));
             }
             Invoke("PlayCollectSound", 2);
-            foreach (GameObject a in l)
+            foreach (GameObject coin in coins)
             {
-                LeanTween.move(a, new Vector3(UnityEngine.Random.Range(-200, 200), UnityEngine.Random.Range(-200, 200)), .5f).setOnComplete(() =>
+                LeanTween.move(coin, new Vector3(UnityEngine.Random.Range(-200, 200), UnityEngine.Random.Range(-200, 200)), .5f).setOnComplete(() =>
                 {
-                    float a1 = UnityEngine.Random.Range(.5f, 1.5f);
-                    LeanTween.move(a, scoreMain.transform.position, a1).setOnComplete(() =>
+                    LeanTween.move(coin, scoreMain.transform.position, UnityEngine.Random.Range(.5f, 1.5f)).setOnComplete(() =>
                     {
-                        Destroy(a);
+                        Destroy(coin);
                         GameManager.totalPoints += 1;
                         scoreMain.text = GameManager.totalPoints.ToString();
                         PlayerPrefs.SetInt("Coins", GameManager.totalPoints);
@@ -345,12 +342,12 @@ public class UIController : MonoBehaviour
         for (int i = 0; i < ConsecutiveDays-1; i++)
         {
             JarPanel.GetChild(i).Find("Chest").GetComponent<Image>().sprite = ChestOpen;
-            RectTransform a = JarPanel.GetChild(i).Find("Reward").GetComponent<RectTransform>();
-            a.GetComponent<Text>().text = ((2 + i+RewardBatch*9) * 5).ToString();
-            a.GetComponent<Text>().fontSize = 30;
-            a.anchoredPosition = Vector3.zero;
-            a.gameObject.SetActive(true);
-            a.GetChild(0).gameObject.SetActive(true);
+            RectTransform reward = JarPanel.GetChild(i).Find("Reward").GetComponent<RectTransform>();
+            reward.GetComponent<Text>().text = ((2 + i+RewardBatch*9) * 5).ToString();
+            reward.GetComponent<Text>().fontSize = 30;
+            reward.anchoredPosition = Vector3.zero;
+            reward.gameObject.SetActive(true);
+            reward.GetChild(0).gameObject.SetActive(true);
 
         }
         CoinsToCollect = ((ConsecutiveDays+1 + RewardBatch*9) * 5);
@@ -418,8 +415,8 @@ public class UIController : MonoBehaviour
             PlanetName.text = Diction.WorldInfo[CurrentPlanet].Name;
             PlanetDescription.text = Diction.WorldInfo[CurrentPlanet].Info;
             PlanetDescription.fontSize = 35;
-            int a = PlayerPrefs.GetInt("HigestIndex") + 1 - Diction.WorldInfo[CurrentPlanet].StartIndex;
-            UnlockedInStageInfo.text = string.Format("{0}/{1}", Diction.WorldInfo[CurrentPlanet].LevelsInWorld > a ? a : Diction.WorldInfo[CurrentPlanet].LevelsInWorld, Diction.WorldInfo[CurrentPlanet].LevelsInWorld);
+            int unlocked = PlayerPrefs.GetInt("HigestIndex") + 1 - Diction.WorldInfo[CurrentPlanet].StartIndex;
+            UnlockedInStageInfo.text = string.Format("{0}/{1}", Diction.WorldInfo[CurrentPlanet].LevelsInWorld > unlocked ? unlocked : Diction.WorldInfo[CurrentPlanet].LevelsInWorld, Diction.WorldInfo[CurrentPlanet].LevelsInWorld);
         }
     }
 
@@ -910,8 +907,8 @@ public class UIController : MonoBehaviour
                 PlayerPrefs.SetString("name", Social.Active.localUser.userName);
                 GameManager.UserName = PlayerPrefs.GetString("name");
                 GameManager.UserID = Social.Active.localUser.id;
-                Texture2D mytext = Social.Active.localUser.image;
-                GameManager.UserImage = Sprite.Create(mytext, new Rect(0, 0, mytext.width, mytext.height), Vector2.zero);
+                Texture2D texture = Social.Active.localUser.image;
+                GameManager.UserImage = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), Vector2.zero);
 
 
             }
