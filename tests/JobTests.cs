@@ -261,7 +261,7 @@ public class JobTests : SceneTest
         Printed("Banner: destroyed");
         ui.Gamestart();
         Host.Run(0);
-        Assert.Equal(2, Output.ToString().Split("Banner: shown").Length - 1);
+        Assert.Equal(2, TimesPrinted("Banner: shown"));
     }
 
     [Fact]

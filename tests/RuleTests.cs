@@ -126,9 +126,9 @@ public class RuleTests : SceneTest
         Begin();
         ui.Gamestart();
         Host.Run(10.1f);
-        Assert.Equal(3, Output.ToString().Split("Admob LoadingBanner").Length - 1);
+        Assert.Equal(3, TimesPrinted("Admob LoadingBanner"));
         ui.GameMenu();
         Host.Run(10);
-        Assert.Equal(4, Output.ToString().Split("Admob LoadingBanner").Length - 1);
+        Assert.Equal(4, TimesPrinted("Admob LoadingBanner"));
     }
 }

@@ -40,4 +40,6 @@ public abstract class SceneTest
     }
 
     protected void Printed(string text) => Assert.Contains(text, Output.ToString());
+
+    protected int TimesPrinted(string text) => Output.ToString().Split(text).Length - 1;
 }
